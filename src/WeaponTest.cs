@@ -5,6 +5,13 @@ using UnityEngine;
 [Serializable]
 public partial class WeaponTest : MonoBehaviour
 {
+	public string drawAnim;
+	public string fireLeftAnim;
+	public string reloadAnim;
+	public GameObject animationGO;
+	private bool drawWeapon;
+	private bool reloading;
+
 	public WeaponTest()
 	{
 		this.drawAnim = "Draw";
